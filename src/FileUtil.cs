@@ -60,9 +60,7 @@ namespace Belbeno.MiviLia.Util {
 			if (outputFile == null) {
 				outputFile = inputFile + ".gz";
 			}
-			// OpenOrCreate means a missing input file is created empty and yields a gzip of no
-			// data instead of an exception.
-			using (FileStream originalFileStream = new FileStream(inputFile, FileMode.OpenOrCreate)) {
+			using (FileStream originalFileStream = new FileStream(inputFile, FileMode.Open)) {
 				using (FileStream compressedFileStream = File.Create(outputFile)) {
 					// The gzip stream must be disposed before the file stream so its trailer is
 					// flushed into the output file.
@@ -79,8 +77,7 @@ namespace Belbeno.MiviLia.Util {
 		/// <param name="output"></param>
 		public static void CompressFileToBytes(string inputFile, out byte[] output) {
 			using (var outStream = new MemoryStream()) {
-				// A missing input file is created empty here rather than causing an error.
-				using (var inputFileStream = new FileStream(inputFile, FileMode.OpenOrCreate)) {
+				using (var inputFileStream = new FileStream(inputFile, FileMode.Open)) {
 					using (var gzipStream = new GZipStream(outStream, CompressionMode.Compress)) {
 						inputFileStream.CopyTo(gzipStream);
 					}

@@ -42,12 +42,15 @@ namespace Belbeno.MiviLia.Util {
 			if (String.IsNullOrWhiteSpace(s)) {
 				return false;
 			}
-			// A string with no colon skips port checking and is judged as a bare address; three or
-			// more colons also skip it.
+			// A string with no colon skips port checking and is judged as a bare address; more
+			// than one colon is not valid.
 			string[] strPort = s.Split(':');
+			if (strPort.Length > 2) {
+				return false;
+			}
 			if (strPort.Length == 2) {
-				int test;
-				if (!Int32.TryParse(strPort[1], out test)) {
+				ushort test;
+				if (!UInt16.TryParse(strPort[1], out test)) {
 					return false;
 				}
 			}

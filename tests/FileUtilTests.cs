@@ -39,5 +39,14 @@ namespace Belbeno.MiviLia.Util.Tests {
 			FileUtil.CompressFileToBytes(WriteInput(), out compressed);
 			Assert.Equal(Content, Gunzip(compressed));
 		}
+
+		[Fact]
+		public void MissingInputThrowsAndIsNotCreated() {
+			string input = Path.Combine(Path.GetDirectoryName(WriteInput()), "missing.txt");
+			byte[] compressed;
+			Assert.Throws<FileNotFoundException>(() => FileUtil.CompressFile(input));
+			Assert.Throws<FileNotFoundException>(() => FileUtil.CompressFileToBytes(input, out compressed));
+			Assert.False(File.Exists(input));
+		}
 	}
 }
